@@ -51,8 +51,8 @@ namespace MySysInfo
             textFile.WriteLine("<center>Example Author - MySysInfo 0.1.3</center>");
             textFile.WriteLine("<hr />");
 
-            // Values are inserted without HTML escaping, so owner fields containing "<" or "&"
-            // change the page markup.
+            // Values are HTML-encoded by SistemaStringa, so owner fields containing "<" or "&"
+            // keep their text.
             textFile.WriteLine(SistemaStringa("Report", DateTime.Now.ToString()));
             textFile.WriteLine(SistemaStringa("Owner"));
             textFile.WriteLine(SistemaStringa("Owner Name", SystemState.OwnerName));
@@ -104,7 +104,7 @@ namespace MySysInfo
                     case "False":
                         return "<b>" + titolo + ":</b> <font color=\"#FF0000\">" + valore + "</font><br />";
                     default:
-                        return "<b>" + titolo + ":</b> " + valore + "<br />";
+                        return "<b>" + titolo + ":</b> " + System.Net.WebUtility.HtmlEncode(valore) + "<br />";
                 } // end switch
         }
 
@@ -119,7 +119,7 @@ namespace MySysInfo
             ScriviHtml();
             // The page must exist before navigation, so ScriviHtml runs first and the file is
             // fully written and closed by then.
-            webBrowser1.Navigate(new Uri(@file));
+            webBrowser1.Navigate(new Uri(System.IO.Path.GetFullPath(@file)));
         }
 
         /// <summary>
