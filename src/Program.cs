@@ -8,7 +8,7 @@ namespace MySysInfo
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             // The call blocks until Form1 closes, and Closing deletes the report file.
