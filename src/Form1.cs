@@ -46,7 +46,7 @@ namespace MySysInfo
         private void ScriviHtml() {
             // StreamWriter creates or truncates the file. An exception while writing skips Close
             // and leaves the file open and partly written.
-            System.IO.TextWriter textFile = new System.IO.StreamWriter(@file);
+            System.IO.TextWriter textFile = new System.IO.StreamWriter(file);
             textFile.WriteLine("<html><body>");
             textFile.WriteLine("<center>Example Author - MySysInfo 0.1.3</center>");
             textFile.WriteLine("<hr />");
@@ -119,7 +119,7 @@ namespace MySysInfo
             ScriviHtml();
             // The page must exist before navigation, so ScriviHtml runs first and the file is
             // fully written and closed by then.
-            webBrowser1.Navigate(new Uri(System.IO.Path.GetFullPath(@file)));
+            webBrowser1.Navigate(new Uri(System.IO.Path.GetFullPath(file)));
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace MySysInfo
         private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
             // Runs before the form closes, so the page is removed even though the browser may
             // still have it loaded. Fails with an IOException if the file is held open.
-            System.IO.File.Delete(@file);
+            System.IO.File.Delete(file);
         }
     }
 }
